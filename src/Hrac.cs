@@ -183,14 +183,11 @@ namespace ixrolix
         /// </summary>
         private int MiniMax(int hloubka)
         {
-            // Terminal score depends on the parity of the remaining depth, not on whose turn it
-            // is. It is ±(Int32.MaxValue - 1), so the negation one level up cannot overflow.
+            // The side on move is mated, the worst score for it. It is Int32.MinValue + 1, so the
+            // negation one level up cannot overflow.
             if (pravidla_hry.KoncovaPozice() == 1)
             {
-                if (hloubka % 2 == 0)
-                    return Int32.MaxValue-1;
-                else
-                    return Int32.MinValue+1;
+                return Int32.MinValue+1;
             }
             // The time limit is checked only on entry, so a node already in progress finishes its
             // whole move loop.
@@ -231,12 +228,11 @@ namespace ixrolix
         /// </summary>
         private int AlfaBeta(int iHloubka, int Alfa, int Beta)
         {
+            // The side on move is mated. One above Int32.MinValue + 1, so that the negation one
+            // level up, Int32.MaxValue - 1, stays below the root's Beta and the mating move is kept.
             if (pravidla_hry.KoncovaPozice() == 1)
             {
-                if (iHloubka % 2 == 0)
-                    return Int32.MaxValue - 1;
-                else
-                    return Int32.MinValue + 1;
+                return Int32.MinValue + 2;
             }
             if (iHloubka <= 0 || DateTime.Now>generatorcasu)
             {
