@@ -98,9 +98,10 @@ namespace ixrolix
 
         /// <summary>
         /// Tells which language file the text fields came from: true for Jazyk1, false for Jazyk2.
-        /// It is set only after a file has been read completely.
+        /// It is set only after a file has been read completely; null until then, so the first text
+        /// accessor call loads its file.
         /// </summary>
-        private bool aktualnijazyk;
+        private bool? aktualnijazyk;
         /// <summary>
         /// Konstruktor tridy, kterz vytvori nove promene konstant pro pouziti ve tride
         /// </summary>

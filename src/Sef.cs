@@ -38,16 +38,16 @@ namespace ixrolix
                     pravidla.VratStav().ZmenPole(56 + sloupec, 2, typy[sloupec]);
                 }
             }
-            SetPlayers(1, 1);
+            SetPlayers(1, 1, false, false);
         }
         /// <summary>
-        /// Nastavi hrace, 0 je clovek, 1 az 3 obtiznost pocitace
+        /// Nastavi hrace: obtiznost 1 az 3 a zda hraje clovek
         /// </summary>
-        public void SetPlayers(int levelBily, int levelCerny)
+        public void SetPlayers(int levelBily, int levelCerny, bool clovekBily, bool clovekCerny)
         {
-            bily = new Hrac(pravidla, levelBily, levelBily == 0, true, 2);
+            bily = new Hrac(pravidla, levelBily, clovekBily, true, 2);
             bily.ZmenCas(cas);
-            cerny = new Hrac(pravidla, levelCerny, levelCerny == 0, false, 2);
+            cerny = new Hrac(pravidla, levelCerny, clovekCerny, false, 2);
             cerny.ZmenCas(cas);
         }
         /// <summary>

@@ -90,12 +90,12 @@ namespace ixrolix
                                         {
                                             if (playeratt.Name.ToUpper() == "LEVEL")
                                             {
-                                                if ((int.Parse(playeratt.Value) < 1) && (int.Parse(playeratt.Value) > 9)) bstav = false;
+                                                if ((int.Parse(playeratt.Value) < 1) || (int.Parse(playeratt.Value) > 9)) bstav = false;
                                                 else levelb = int.Parse(playeratt.Value);
                                             }
                                             if (playeratt.Name.ToUpper() == "TIMEOUT")
                                             {
-                                                if ((int.Parse(playeratt.Value) < 1) && (int.Parse(playeratt.Value) > 9)) bstav = false;
+                                                if (int.Parse(playeratt.Value) < 0) bstav = false;
                                                 else int.Parse(playeratt.Value);
                                             }
                                             if (playeratt.Name.ToUpper() == "TYPE")
@@ -111,7 +111,7 @@ namespace ixrolix
                                         {
                                             if (playeratt.Name.ToUpper() == "LEVEL")
                                             {
-                                                if (int.Parse(playeratt.Value) < 0) bstav = false;
+                                                if ((int.Parse(playeratt.Value) < 1) || (int.Parse(playeratt.Value) > 9)) bstav = false;
                                                 else levelc = int.Parse(playeratt.Value);
                                             }
                                             if (playeratt.Name.ToUpper() == "TIMEOUT")
@@ -133,8 +133,8 @@ namespace ixrolix
                     int levelcko = 0;
                     int levelfcko = 0;
                     // Maps the host's Level range 1..9 onto the engine's three levels: 1-3 gives
-                    // 1, 4-6 gives 2 and 7-9 gives 3. For example, Level 5 becomes 2. A level of
-                    // 0, or any value above 9, leaves the engine level at 0.
+                    // 1, 4-6 gives 2 and 7-9 gives 3. For example, Level 5 becomes 2. A missing
+                    // Level leaves the engine level at 0.
                     if (levelb > 0 && levelb <= 3)
                     {
                         levelcko = 1;
@@ -161,19 +161,19 @@ namespace ixrolix
                         levelfcko = 3;
                     }
 
-                    // Only the exact lowercase Type "h" forces level 1 for a human side. Any other
-                    // Type value keeps the level mapped above.
-                    if (typb == "h")
+                    // Type "H", in either case, forces level 1 for a human side. Any other Type
+                    // value keeps the level mapped above.
+                    if (typb.ToUpper() == "H")
                     {
                         levelcko = 1;
                     }
-                    if (typc == "h")
+                    if (typc.ToUpper() == "H")
                     {
                         levelfcko = 1;
                     }
                     // Levels go to the engine in the order white, then black. Both sides are set
                     // in one call, so a partial update is not possible here.
-                    sef_hry.SetPlayers(levelcko, levelfcko);
+                    sef_hry.SetPlayers(levelcko, levelfcko, typb.ToUpper() == "H", typc.ToUpper() == "H");
                     return "<GameRoot Result=\"SUCCESS\"" + " />";
                 }
                 return "<GameRoot Result=\"FAILURE\"" + " />";

@@ -8,6 +8,7 @@ namespace ixrolix.Tests
         [Fact]
         public void TextyVCestineAAnglictine()
         {
+            Assert.Equal("Checkmate", new Konstanty().MAT(false));
             Konstanty konstanty = new Konstanty();
             konstanty.NahrajJazyk(true);
             Assert.Equal("Mat", konstanty.MAT(true));
