@@ -11,39 +11,39 @@ namespace ixrolix
         /// <summary>
         /// Pole, ktere se vraci pro ohodnoceni tahu.
         /// </summary>
-        ArrayList MozneTahy2 = new ArrayList();
+        ArrayList MozneTahy = new ArrayList();
         /// <summary>
         /// Shared rules object. The search plays and takes back moves on it, so its state must be
         /// the same after a search as before.
         /// </summary>
         private Pravidla pravidla_hry;
         private int obtiznost;
-        private bool hrac;
+        private bool jeClovek;
         private bool barvaHrace;
         /// <summary>
         /// Depth at the root of the current search. Both algorithms compare against it to tell root
         /// moves apart.
         /// </summary>
-        private int Chloubka;
+        private int pocatecniHloubka;
         private int cas;
         private int alg;
         /// <summary>
         /// Deadline after which the search stops expanding and evaluates the position statically.
         /// </summary>
-        private DateTime generatorcasu;
+        private DateTime limitCasu;
         /// <summary>
         /// Konstruktor hrace
         /// </summary>
         /// <param name="pravidla">Promena pro pravidla hry</param>
         /// <param name="obtiz">Uroven obtiznosti</param>
-        /// <param name="hracx">True pokud je clovek hracem</param>
+        /// <param name="clovek">True pokud je clovek hracem</param>
         /// <param name="barva">Barva hrace</param>
         /// <param name="al">Typ algoritmu</param>
-        public Hrac(Pravidla pravidla, int obtiz,bool hracx,bool barva,int al)
+        public Hrac(Pravidla pravidla, int obtiz,bool clovek,bool barva,int al)
         {
             pravidla_hry = pravidla;
             obtiznost = obtiz;
-            hrac = hracx;
+            jeClovek = clovek;
             barvaHrace = barva;
             cas = 2;
             alg = al;
@@ -70,7 +70,7 @@ namespace ixrolix
         /// <returns></returns>
         public bool VratTypHrace()
         {
-            return hrac;
+            return jeClovek;
         }
         /// <summary>
         /// Vraci barvu hrace
@@ -91,10 +91,10 @@ namespace ixrolix
         /// <summary>
         /// Zmena jaky typ hrace se jedna
         /// </summary>
-        /// <param name="Hrac">True=clovek</param>
-        public void ZmenHrace(bool Hrac)
+        /// <param name="clovek">True=clovek</param>
+        public void ZmenHrace(bool clovek)
         {
-            hrac = Hrac;
+            jeClovek = clovek;
         }
         /// <summary>
         /// Zmena stupne obtiznosti hrace
@@ -120,59 +120,58 @@ namespace ixrolix
         {
             if (obtiznost == 1)
             {
-                Chloubka = 2;
+                pocatecniHloubka = 2;
             }
             else if (obtiznost == 2)
             {
-                Chloubka = 3;
+                pocatecniHloubka = 3;
             }
             else if (obtiznost == 3)
             {
-                Chloubka = 4;
+                pocatecniHloubka = 4;
             }
-            generatorcasu = new DateTime();
             // Uses 95 % of the time limit. With the default cas of 2 the deadline is 1.9 seconds
             // from now.
-            generatorcasu=DateTime.Now.AddSeconds(cas*0.95);
+            limitCasu=DateTime.Now.AddSeconds(cas*0.95);
             // Deeper search with few pieces left. For example, difficulty 3 with 3 or fewer pieces
             // searches to depth 6, and with 4 or 5 pieces to depth 5.
             if (pravidla_hry.VratStav().VratPoleFigur().Count <= 3)
             {
-                Chloubka += 2;
+                pocatecniHloubka += 2;
             }
             else if (pravidla_hry.VratStav().VratPoleFigur().Count <= 5)
             {
-                Chloubka += 1;
+                pocatecniHloubka += 1;
             }
             Tahxy vratit = new Tahxy(0,0,0,0);
             // Root moves are appended during the search, so results from the previous call must be
             // removed first.
-            MozneTahy2.Clear();
+            MozneTahy.Clear();
             if (alg == 1)
             {
-                MiniMax(Chloubka);
+                MiniMax(pocatecniHloubka);
             }
             else
             {
                 // The lower bound is Int32.MinValue + 1 so that negating it gives Int32.MaxValue;
                 // negating Int32.MinValue itself would overflow.
-                AlfaBeta(Chloubka, Int32.MinValue + 1, Int32.MaxValue);
+                AlfaBeta(pocatecniHloubka, Int32.MinValue + 1, Int32.MaxValue);
             }
             int nejlepe = Int32.MinValue + 1;
             int kterej = 0;
-            if(MozneTahy2.Count>0)
+            if(MozneTahy.Count>0)
             {
                 // Strict comparison, so among equal scores the first move found wins. If the list
                 // is empty, the returned move is Tahxy(0, 0, 0, 0).
-                for (int i = 0; i < MozneTahy2.Count; i++)
+                for (int i = 0; i < MozneTahy.Count; i++)
                 {
-                    if (((Tahxy)MozneTahy2[i]).VratVzalcena() > nejlepe)
+                    if (((Tahxy)MozneTahy[i]).VratCenu() > nejlepe)
                     {
-                        nejlepe = ((Tahxy)MozneTahy2[i]).VratVzalcena();
+                        nejlepe = ((Tahxy)MozneTahy[i]).VratCenu();
                         kterej = i;
                     }
                 }
-                vratit = (Tahxy)MozneTahy2[kterej];
+                vratit = (Tahxy)MozneTahy[kterej];
             }
             // Called after every search, whether or not a move was found.
             pravidla_hry.VymazPole();
@@ -191,12 +190,11 @@ namespace ixrolix
             }
             // The time limit is checked only on entry, so a node already in progress finishes its
             // whole move loop.
-            if (hloubka <= 0 || DateTime.Now>generatorcasu)
+            if (hloubka <= 0 || DateTime.Now>limitCasu)
             {
                 return pravidla_hry.Ohodnot(pravidla_hry.KdoJede());
             }
-            ArrayList moznostitahu = new ArrayList();
-            moznostitahu = pravidla_hry.UkazTahy(pravidla_hry.KdoJede());
+            ArrayList moznostitahu = pravidla_hry.UkazTahy(pravidla_hry.KdoJede());
             
             int skore;
             int Max = Int32.MinValue + 1;
@@ -213,11 +211,11 @@ namespace ixrolix
                     }
                     // At the root, the move object itself is tagged with the running Max and
                     // stored; the same Tahxy instance is changed, not a copy.
-                    if (hloubka == Chloubka)
+                    if (hloubka == pocatecniHloubka)
                     {
-                        Tahxy hovno = (Tahxy)moznostitahu[i];
-                        hovno.Vzalcena(Max);
-                        MozneTahy2.Add(hovno);
+                        Tahxy tah = (Tahxy)moznostitahu[i];
+                        tah.ZmenCenu(Max);
+                        MozneTahy.Add(tah);
                     }
                     pravidla_hry.TahniZpet();
             }
@@ -234,12 +232,11 @@ namespace ixrolix
             {
                 return Int32.MinValue + 2;
             }
-            if (iHloubka <= 0 || DateTime.Now>generatorcasu)
+            if (iHloubka <= 0 || DateTime.Now>limitCasu)
             {
                 return pravidla_hry.Ohodnot(pravidla_hry.KdoJede());
             }
-            ArrayList moznostitahu = new ArrayList();
-            moznostitahu = pravidla_hry.UkazTahy(pravidla_hry.KdoJede());
+            ArrayList moznostitahu = pravidla_hry.UkazTahy(pravidla_hry.KdoJede());
             
             foreach (Tahxy p in moznostitahu)
             {
@@ -252,16 +249,16 @@ namespace ixrolix
                     {
                         Alfa = val;
                         // Cutoff returns Beta immediately, so root moves after the cutoff are
-                        // never added to MozneTahy2.
+                        // never added to MozneTahy.
                         if (val >= Beta)
                             return Beta;
                     }
                     // At the root, each move stores its own returned value, which may be only a
                     // bound once Alfa has been raised.
-                    if (iHloubka == Chloubka)
+                    if (iHloubka == pocatecniHloubka)
                     {
-                        p.Vzalcena(val);
-                        MozneTahy2.Add(p);
+                        p.ZmenCenu(val);
+                        MozneTahy.Add(p);
                     }
             }
             return Alfa;

@@ -14,7 +14,7 @@ namespace ixrolix
         /// <summary>
         /// Ohodnoceni tahu, ktere mu dava hledani hrace.
         /// </summary>
-        private int vzalcena;
+        private int cena;
         /// <summary>
         /// Konstruktor tahu
         /// </summary>
@@ -51,13 +51,13 @@ namespace ixrolix
         /// <summary>
         /// Ulozi ohodnoceni tahu
         /// </summary>
-        public void Vzalcena(int cena)
+        public void ZmenCenu(int cena)
         {
-            vzalcena = cena;
+            this.cena = cena;
         }
-        public int VratVzalcena()
+        public int VratCenu()
         {
-            return vzalcena;
+            return cena;
         }
         /// <summary>
         /// Vraci zda je tah prazdny, tj. Tahxy(0,0,0,0) znamenajici zadny tah
