@@ -65,10 +65,9 @@ namespace ixrolix
         {
             bool vysledek = true;
            
-            ArrayList utrid = new ArrayList();
             // Sorts a clone so that the stored order of positions, which undo and redo rely on, is
             // left untouched.
-            utrid = (ArrayList)stringpozice.Clone();
+            ArrayList utrid = (ArrayList)stringpozice.Clone();
             string docasny;
             // Bubble sort by String.Compare, so equal strings end up next to each other.
             for (int i = 0; i < utrid.Count; i++)
@@ -148,8 +147,7 @@ namespace ixrolix
                 history.RemoveAt(history.Count - 1);
                 return (Tahxy)future[future.Count - 1];
             }
-            Tahxy vratit = new Tahxy(0, 0, 0, 0);
-            return vratit;
+            return new Tahxy(0, 0, 0, 0);
         }
         /// <summary>
         /// Replays the last undone move. With nothing to redo it returns Tahxy(0, 0, 0, 0) and
@@ -159,8 +157,7 @@ namespace ixrolix
         {
             if (future.Count == 0)
             {
-                Tahxy vratit = new Tahxy(0, 0, 0, 0);
-                return vratit;
+                return new Tahxy(0, 0, 0, 0);
             }
             history.Add(future[future.Count - 1]);
             future.RemoveAt(future.Count - 1);
