@@ -32,9 +32,9 @@ namespace ixrolix
                 [Black Timeout="nezáporné celé číslo" Level="kladné celé číslo od 1 do 9" Type="M/H"/]
             /] 
         /]*/
-            if (SetPlayers(input) == "<GameRoot Result=\"SUCCESS\"" + " />")
-                return "<GameRoot Result=\"SUCCESS\"" + " />";
-            return "<GameRoot Result=\"FAILURE\"" + " />";
+            if (SetPlayers(input) == "<GameRoot Result=\"SUCCESS\" />")
+                return "<GameRoot Result=\"SUCCESS\" />";
+            return "<GameRoot Result=\"FAILURE\" />";
         }
 
         /// <summary>
@@ -67,17 +67,17 @@ namespace ixrolix
             // engine.
             try {
                 xmlDoc.LoadXml(input);
-                XmlNode xmlRoot2 = xmlDoc.DocumentElement;          
+                XmlNode xmlRoot = xmlDoc.DocumentElement;          
                 // Element and attribute names are compared after ToUpper, so matching ignores
                 // case. If the root is not GameRoot, nothing is read, bstav stays true, and the
                 // engine is still given both levels as 0.
-                if(xmlRoot2.Name.ToUpper() == "GAMEROOT")
+                if(xmlRoot.Name.ToUpper() == "GAMEROOT")
                 {
-                    foreach (XmlNode staat in xmlRoot2)
+                    foreach (XmlNode node in xmlRoot)
                     {
-                        if (staat.Name.ToUpper() == "PLAYERS")
+                        if (node.Name.ToUpper() == "PLAYERS")
                         {
-                            foreach (XmlNode player in staat)
+                            foreach (XmlNode player in node)
                             {
                                 if (player.Name.ToUpper() == "WHITE")
                                 {
@@ -96,7 +96,6 @@ namespace ixrolix
                                             if (playeratt.Name.ToUpper() == "TIMEOUT")
                                             {
                                                 if (int.Parse(playeratt.Value) < 0) bstav = false;
-                                                else int.Parse(playeratt.Value);
                                             }
                                             if (playeratt.Name.ToUpper() == "TYPE")
                                             { typb = playeratt.Value; }
@@ -117,7 +116,6 @@ namespace ixrolix
                                             if (playeratt.Name.ToUpper() == "TIMEOUT")
                                             {
                                                 if (int.Parse(playeratt.Value) < 0) bstav = false;
-                                                else int.Parse(playeratt.Value);
                                             }
                                             if (playeratt.Name.ToUpper() == "TYPE")
                                             { typc = playeratt.Value; }
@@ -130,56 +128,56 @@ namespace ixrolix
                 }
                 //kontroluji zda je vse v poradku
                 if (bstav) {
-                    int levelcko = 0;
-                    int levelfcko = 0;
+                    int obtiznostb = 0;
+                    int obtiznostc = 0;
                     // Maps the host's Level range 1..9 onto the engine's three levels: 1-3 gives
                     // 1, 4-6 gives 2 and 7-9 gives 3. For example, Level 5 becomes 2. A missing
                     // Level leaves the engine level at 0.
                     if (levelb > 0 && levelb <= 3)
                     {
-                        levelcko = 1;
+                        obtiznostb = 1;
                     }
                     else if (levelb > 3 && levelb <= 6)
                     {
-                        levelcko = 2;
+                        obtiznostb = 2;
                     }
                     else if (levelb > 6 && levelb <= 9)
                     {
-                        levelcko = 3;
+                        obtiznostb = 3;
                     }
 
                     if (levelc > 0 && levelc <= 3)
                     {
-                        levelfcko = 1;
+                        obtiznostc = 1;
                     }
                     else if (levelc > 3 && levelc <= 6)
                     {
-                        levelfcko = 2;
+                        obtiznostc = 2;
                     }
                     else if (levelc > 6 && levelc <= 9)
                     {
-                        levelfcko = 3;
+                        obtiznostc = 3;
                     }
 
                     // Type "H", in either case, forces level 1 for a human side. Any other Type
                     // value keeps the level mapped above.
                     if (typb.ToUpper() == "H")
                     {
-                        levelcko = 1;
+                        obtiznostb = 1;
                     }
                     if (typc.ToUpper() == "H")
                     {
-                        levelfcko = 1;
+                        obtiznostc = 1;
                     }
                     // Levels go to the engine in the order white, then black. Both sides are set
                     // in one call, so a partial update is not possible here.
-                    sef_hry.SetPlayers(levelcko, levelfcko, typb.ToUpper() == "H", typc.ToUpper() == "H");
-                    return "<GameRoot Result=\"SUCCESS\"" + " />";
+                    sef_hry.SetPlayers(obtiznostb, obtiznostc, typb.ToUpper() == "H", typc.ToUpper() == "H");
+                    return "<GameRoot Result=\"SUCCESS\" />";
                 }
-                return "<GameRoot Result=\"FAILURE\"" + " />";
+                return "<GameRoot Result=\"FAILURE\" />";
             }
             catch{
-                return "<GameRoot Result=\"FAILURE\"" + " />";
+                return "<GameRoot Result=\"FAILURE\" />";
             }
         }
 
@@ -195,9 +193,9 @@ namespace ixrolix
                 [Black Timeout="? bude nezáporné celé číslo" Level="kladné celé číslo od 1 do 9" Type="H|M"/]
             /] 
         /]*/
-            int b, c, d, e;
-            string f, g;
-            if (sef_hry.GetPlayers(out b, out c, out d, out e, out f, out g) == true)
+            int levelbily, timeoutbily, levelcerny, timeoutcerny;
+            string typbily, typcerny;
+            if (sef_hry.GetPlayers(out levelbily, out timeoutbily, out levelcerny, out timeoutcerny, out typbily, out typcerny) == true)
             {
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.LoadXml("<GameRoot Result=\"SUCCESS\"></GameRoot>");
@@ -211,22 +209,22 @@ namespace ixrolix
                 black = xmlDoc.CreateElement("Black");
 
                 XmlAttribute levelb = xmlDoc.CreateAttribute("", "Level", "");
-                levelb.InnerText = b.ToString();
+                levelb.InnerText = levelbily.ToString();
                 XmlAttribute timeoutb = xmlDoc.CreateAttribute("", "Timeout", "");
-                timeoutb.InnerText = c.ToString();
+                timeoutb.InnerText = timeoutbily.ToString();
                 XmlAttribute typeb = xmlDoc.CreateAttribute("", "Type", "");
-                typeb.InnerText = f;
+                typeb.InnerText = typbily;
 
                 white.Attributes.Append(levelb);
                 white.Attributes.Append(timeoutb);
                 white.Attributes.Append(typeb);
 
                 XmlAttribute levelc = xmlDoc.CreateAttribute("", "Level", "");
-                levelc.InnerText = d.ToString();
+                levelc.InnerText = levelcerny.ToString();
                 XmlAttribute timeoutc = xmlDoc.CreateAttribute("", "Timeout", "");
-                timeoutc.InnerText = e.ToString();
+                timeoutc.InnerText = timeoutcerny.ToString();
                 XmlAttribute typec = xmlDoc.CreateAttribute("", "Type", "");
-                typec.InnerText = g;
+                typec.InnerText = typcerny;
 
                 black.Attributes.Append(levelc);
                 black.Attributes.Append(timeoutc);
@@ -238,7 +236,7 @@ namespace ixrolix
 
                 return xmlDoc.InnerXml;
             }
-            return "<GameRoot Result=\"FAILURE\"" + " />";
+            return "<GameRoot Result=\"FAILURE\" />";
         }
 
         /// <summary>
@@ -269,12 +267,12 @@ namespace ixrolix
                 xmlDoc.LoadXml("<GameRoot Result=\"SUCCESS\"></GameRoot>");
                 XmlElement root;
                 root = xmlDoc.CreateElement("Game");
-                XmlAttribute state2 = xmlDoc.CreateAttribute("", "State", "");
-                state2.InnerText = state;
-                XmlAttribute onmove2 = xmlDoc.CreateAttribute("", "OnMove", "");
-                onmove2.InnerText = onmove;
-                root.Attributes.Append(state2);
-                root.Attributes.Append(onmove2);
+                XmlAttribute stateatt = xmlDoc.CreateAttribute("", "State", "");
+                stateatt.InnerText = state;
+                XmlAttribute onmoveatt = xmlDoc.CreateAttribute("", "OnMove", "");
+                onmoveatt.InnerText = onmove;
+                root.Attributes.Append(stateatt);
+                root.Attributes.Append(onmoveatt);
 
                 XmlElement board;
                 board = xmlDoc.CreateElement("Board");
@@ -295,7 +293,7 @@ namespace ixrolix
                         square.Attributes.Append(col);
                         square.Attributes.Append(row);
 
-                        XmlElement pole = xmlDoc.CreateElement("Man");
+                        XmlElement man = xmlDoc.CreateElement("Man");
                         XmlAttribute color = xmlDoc.CreateAttribute("Color");
                         // Barva 1 is reported as WHITE. Every other value, including 0, is
                         // reported as BLACK.
@@ -308,27 +306,27 @@ namespace ixrolix
                             color.InnerText = "BLACK";
                         }
                         XmlAttribute strength = xmlDoc.CreateAttribute("Strength");
-                        int str = 0;
+                        int sila = 0;
                         // Piece type maps to Strength as 1 to 6, 2 to 3 and 3 to 2. SetSituation
                         // applies the reverse mapping, so a board written by GetSituation reads
                         // back to the same types.
                         if (nstav.VratPolicko(i).Typ == 1)
                         {
-                            str = 6;
+                            sila = 6;
                         }
                         else if (nstav.VratPolicko(i).Typ == 2)
                         {
-                            str = 3;
+                            sila = 3;
                         }
                         else if (nstav.VratPolicko(i).Typ == 3)
                         {
-                            str = 2;
+                            sila = 2;
                         }
-                        strength.InnerText = str.ToString();
-                        pole.Attributes.Append(color);
-                        pole.Attributes.Append(strength);
+                        strength.InnerText = sila.ToString();
+                        man.Attributes.Append(color);
+                        man.Attributes.Append(strength);
 
-                        square.AppendChild(pole);
+                        square.AppendChild(man);
                         board.AppendChild(square);
                     }
                 }
@@ -337,7 +335,7 @@ namespace ixrolix
 
                 return xmlDoc.InnerXml;
             }
-            return "<GameRoot Result=\"FAILURE\"" + " />";
+            return "<GameRoot Result=\"FAILURE\" />";
         }
 
         /// <summary>
@@ -373,12 +371,12 @@ namespace ixrolix
                 col = Convert.ToString(s[0]);
                 row = Convert.ToString(s[1]);
 
-                XmlAttribute colfro = xmlDoc.CreateAttribute("", "Col", "");
-                colfro.InnerText = col;
-                XmlAttribute rowfro = xmlDoc.CreateAttribute("", "Row", "");
-                rowfro.InnerText = row;
-                from.Attributes.Append(colfro);
-                from.Attributes.Append(rowfro);
+                XmlAttribute colfrom = xmlDoc.CreateAttribute("", "Col", "");
+                colfrom.InnerText = col;
+                XmlAttribute rowfrom = xmlDoc.CreateAttribute("", "Row", "");
+                rowfrom.InnerText = row;
+                from.Attributes.Append(colfrom);
+                from.Attributes.Append(rowfrom);
 
                 s = sef_hry.preved(vyslednytah.VratKam());
                 col = Convert.ToString(s[0]);
@@ -397,7 +395,7 @@ namespace ixrolix
 
                 return xmlDoc.InnerXml;
             }
-            return "<GameRoot Result=\"FAILURE\"" + " />";
+            return "<GameRoot Result=\"FAILURE\" />";
         }
 
         /// <summary>
@@ -420,42 +418,42 @@ namespace ixrolix
             try
             {
                 xmlDoc.LoadXml(input);
-                XmlNode xmlRoot2 = xmlDoc.DocumentElement;
+                XmlNode xmlRoot = xmlDoc.DocumentElement;
 
-                if (xmlRoot2.Name.ToUpper() == "GAMEROOT")
+                if (xmlRoot.Name.ToUpper() == "GAMEROOT")
                 {
-                    foreach (XmlNode staat in xmlRoot2)
+                    foreach (XmlNode node in xmlRoot)
                     {
-                        if (staat.Name.ToUpper() == "MOVE")
+                        if (node.Name.ToUpper() == "MOVE")
                         {
-                            foreach (XmlNode player in staat)
+                            foreach (XmlNode square in node)
                             {
-                                if (player.Name.ToUpper() == "FROM")
+                                if (square.Name.ToUpper() == "FROM")
                                 {
-                                    foreach (XmlAttribute playeratt in player.Attributes)
+                                    foreach (XmlAttribute squareatt in square.Attributes)
                                     {
-                                        if (playeratt.Name.ToUpper() == "COL")
+                                        if (squareatt.Name.ToUpper() == "COL")
                                         {
-                                            fcol = playeratt.Value;
+                                            fcol = squareatt.Value;
                                         }
-                                        if (playeratt.Name.ToUpper() == "ROW")
+                                        if (squareatt.Name.ToUpper() == "ROW")
                                         {
-                                            frow = playeratt.Value;
+                                            frow = squareatt.Value;
                                         }
                                         
                                     }
                                 }
-                                if (player.Name.ToUpper() == "TO")
+                                if (square.Name.ToUpper() == "TO")
                                 {
-                                    foreach (XmlAttribute playeratt in player.Attributes)
+                                    foreach (XmlAttribute squareatt in square.Attributes)
                                     {
-                                        if (playeratt.Name.ToUpper() == "COL")
+                                        if (squareatt.Name.ToUpper() == "COL")
                                         {
-                                            tcol = playeratt.Value;
+                                            tcol = squareatt.Value;
                                         }
-                                        if (playeratt.Name.ToUpper() == "ROW")
+                                        if (squareatt.Name.ToUpper() == "ROW")
                                         {
-                                            trow = playeratt.Value;
+                                            trow = squareatt.Value;
                                         }
                                     }
                                 }
@@ -468,22 +466,22 @@ namespace ixrolix
                 // exception becomes FAILURE.
                 int frompos = sef_hry.prevedstringy(fcol, frow);
                 int topos = sef_hry.prevedstringy(tcol, trow);
-                Stavova muj = sef_hry.VratStav();
+                Stavova stav = sef_hry.VratStav();
                 // The piece types of both squares are read from the current board before the move
                 // is built. The move therefore carries what stood on the target square at that
                 // moment.
-                int fromtype = muj.VratPolicko(frompos).Typ;
-                int totype = muj.VratPolicko(topos).Typ;
+                int fromtype = stav.VratPolicko(frompos).Typ;
+                int totype = stav.VratPolicko(topos).Typ;
                 Tahxy finalemove = new Tahxy(frompos, topos, fromtype, totype);
 
                 // CheckTurn only tests the move. RegisterMove is the call that applies it.
                 if(sef_hry.CheckTurn(finalemove))
-                    return "<GameRoot Result=\"SUCCESS\"" + " />";
-                return "<GameRoot Result=\"FAILURE\"" + " />";
+                    return "<GameRoot Result=\"SUCCESS\" />";
+                return "<GameRoot Result=\"FAILURE\" />";
             }
             catch
             {
-                return "<GameRoot Result=\"FAILURE\"" + " />";
+                return "<GameRoot Result=\"FAILURE\" />";
             }
         }
 
@@ -506,42 +504,42 @@ namespace ixrolix
             try
             {
                 xmlDoc.LoadXml(input);
-                XmlNode xmlRoot2 = xmlDoc.DocumentElement;
+                XmlNode xmlRoot = xmlDoc.DocumentElement;
 
-                if (xmlRoot2.Name.ToUpper() == "GAMEROOT")
+                if (xmlRoot.Name.ToUpper() == "GAMEROOT")
                 {
-                    foreach (XmlNode staat in xmlRoot2)
+                    foreach (XmlNode node in xmlRoot)
                     {
-                        if (staat.Name.ToUpper() == "MOVE")
+                        if (node.Name.ToUpper() == "MOVE")
                         {
-                            foreach (XmlNode player in staat)
+                            foreach (XmlNode square in node)
                             {
-                                if (player.Name.ToUpper() == "FROM")
+                                if (square.Name.ToUpper() == "FROM")
                                 {
-                                    foreach (XmlAttribute playeratt in player.Attributes)
+                                    foreach (XmlAttribute squareatt in square.Attributes)
                                     {
-                                        if (playeratt.Name.ToUpper() == "COL")
+                                        if (squareatt.Name.ToUpper() == "COL")
                                         {
-                                            fcol = playeratt.Value;
+                                            fcol = squareatt.Value;
                                         }
-                                        if (playeratt.Name.ToUpper() == "ROW")
+                                        if (squareatt.Name.ToUpper() == "ROW")
                                         {
-                                            frow = playeratt.Value;
+                                            frow = squareatt.Value;
                                         }
 
                                     }
                                 }
-                                if (player.Name.ToUpper() == "TO")
+                                if (square.Name.ToUpper() == "TO")
                                 {
-                                    foreach (XmlAttribute playeratt in player.Attributes)
+                                    foreach (XmlAttribute squareatt in square.Attributes)
                                     {
-                                        if (playeratt.Name.ToUpper() == "COL")
+                                        if (squareatt.Name.ToUpper() == "COL")
                                         {
-                                            tcol = playeratt.Value;
+                                            tcol = squareatt.Value;
                                         }
-                                        if (playeratt.Name.ToUpper() == "ROW")
+                                        if (squareatt.Name.ToUpper() == "ROW")
                                         {
-                                            trow = playeratt.Value;
+                                            trow = squareatt.Value;
                                         }
                                     }
                                 }
@@ -553,20 +551,20 @@ namespace ixrolix
                 // or repeated attributes, keep the last value seen.
                 int frompos = sef_hry.prevedstringy(fcol, frow);
                 int topos = sef_hry.prevedstringy(tcol, trow);
-                Stavova muj = sef_hry.VratStav();
+                Stavova stav = sef_hry.VratStav();
                 // The types are taken from the board state fetched just before this move. This
                 // matters when moves are replayed one after another.
-                Tahxy finalemove = new Tahxy(frompos, topos, muj.VratPolicko(frompos).Typ, muj.VratPolicko(topos).Typ);
+                Tahxy finalemove = new Tahxy(frompos, topos, stav.VratPolicko(frompos).Typ, stav.VratPolicko(topos).Typ);
 
                 // The engine decides legality. A rejected move gives FAILURE and the board is left
                 // to the engine's handling.
                 if (sef_hry.RegisterMove(finalemove))
-                    return "<GameRoot Result=\"SUCCESS\"" + " />";
-                return "<GameRoot Result=\"FAILURE\"" + " />";
+                    return "<GameRoot Result=\"SUCCESS\" />";
+                return "<GameRoot Result=\"FAILURE\" />";
             }
             catch
             {
-                return "<GameRoot Result=\"FAILURE\"" + " />";
+                return "<GameRoot Result=\"FAILURE\" />";
             }
         }
 
@@ -580,8 +578,8 @@ namespace ixrolix
             // Back reports false when there is nothing to undo, which becomes FAILURE. The input
             // text is not read.
             if(sef_hry.Back())
-                return "<GameRoot Result=\"SUCCESS\"" + " />";
-            return "<GameRoot Result=\"FAILURE\"" + " />";
+                return "<GameRoot Result=\"SUCCESS\" />";
+            return "<GameRoot Result=\"FAILURE\" />";
         }
 
         /// <summary>
@@ -593,8 +591,8 @@ namespace ixrolix
         {/*[GameRoot]*/
             // Forward reports false when there is nothing to redo. The input text is not read.
             if(sef_hry.Forward())
-                return "<GameRoot Result=\"SUCCESS\"" + " />";
-            return "<GameRoot Result=\"FAILURE\"" + " />";
+                return "<GameRoot Result=\"SUCCESS\" />";
+            return "<GameRoot Result=\"FAILURE\" />";
         }
 
         /// <summary>
@@ -635,12 +633,12 @@ namespace ixrolix
                 col = Convert.ToString(s[0]);
                 row = Convert.ToString(s[1]);
 
-                XmlAttribute colfro = xmlDoc.CreateAttribute("", "Col", "");
-                colfro.InnerText = col;
-                XmlAttribute rowfro = xmlDoc.CreateAttribute("", "Row", "");
-                rowfro.InnerText = row;
-                from.Attributes.Append(colfro);
-                from.Attributes.Append(rowfro);
+                XmlAttribute colfrom = xmlDoc.CreateAttribute("", "Col", "");
+                colfrom.InnerText = col;
+                XmlAttribute rowfrom = xmlDoc.CreateAttribute("", "Row", "");
+                rowfrom.InnerText = row;
+                from.Attributes.Append(colfrom);
+                from.Attributes.Append(rowfrom);
 
                 s = sef_hry.preved(krok.VratKam());
                 col = Convert.ToString(s[0]);
@@ -688,60 +686,60 @@ namespace ixrolix
             xmlDoc.XmlResolver = null;
             try {
                 xmlDoc.LoadXml(input);
-                XmlNode xmlRoot2 = xmlDoc.DocumentElement;
-                if (xmlRoot2.Name.ToUpper() == "GAMEROOT")
+                XmlNode xmlRoot = xmlDoc.DocumentElement;
+                if (xmlRoot.Name.ToUpper() == "GAMEROOT")
                 {
                     // An attribute with the value FAILURE under any name on the root disables
                     // registering moves. The rest of the document is still walked and the call
                     // still returns SUCCESS.
-                    foreach (XmlAttribute gameroot in xmlRoot2.Attributes)
+                    foreach (XmlAttribute rootatt in xmlRoot.Attributes)
                     {
-                        if (gameroot.Value.ToUpper() == "FAILURE")
+                        if (rootatt.Value.ToUpper() == "FAILURE")
                         {
                             bstav = false;
                         }
                     }
                     // Any direct child of the root other than History returns FAILURE at once.
                     // Moves already registered from an earlier History element stay applied.
-                    foreach (XmlNode history in xmlRoot2)
+                    foreach (XmlNode history in xmlRoot)
                     {
                         if (history.Name.ToUpper() == "HISTORY")
                         {
                             // Moves are registered in document order, each one against the board
                             // left by the previous one.
-                            foreach (XmlNode moves in history.ChildNodes)
+                            foreach (XmlNode move in history.ChildNodes)
                             {
-                                if (moves.Name.ToUpper() == "MOVE")
+                                if (move.Name.ToUpper() == "MOVE")
                                 {
-                                    foreach (XmlNode player in moves)
+                                    foreach (XmlNode square in move)
                                     {
                                         
-                                            if (player.Name.ToUpper() == "FROM")
+                                            if (square.Name.ToUpper() == "FROM")
                                             {
-                                                foreach (XmlAttribute playeratt in player.Attributes)
+                                                foreach (XmlAttribute squareatt in square.Attributes)
                                                 {
-                                                    if (playeratt.Name.ToUpper() == "COL")
+                                                    if (squareatt.Name.ToUpper() == "COL")
                                                     {
-                                                        fcol = playeratt.Value;
+                                                        fcol = squareatt.Value;
                                                     }
-                                                    if (playeratt.Name.ToUpper() == "ROW")
+                                                    if (squareatt.Name.ToUpper() == "ROW")
                                                     {
-                                                        frow = playeratt.Value;
+                                                        frow = squareatt.Value;
                                                     }
 
                                                 }
                                             }
-                                            if (player.Name.ToUpper() == "TO")
+                                            if (square.Name.ToUpper() == "TO")
                                             {
-                                                foreach (XmlAttribute playeratt in player.Attributes)
+                                                foreach (XmlAttribute squareatt in square.Attributes)
                                                 {
-                                                    if (playeratt.Name.ToUpper() == "COL")
+                                                    if (squareatt.Name.ToUpper() == "COL")
                                                     {
-                                                        tcol = playeratt.Value;
+                                                        tcol = squareatt.Value;
                                                     }
-                                                    if (playeratt.Name.ToUpper() == "ROW")
+                                                    if (squareatt.Name.ToUpper() == "ROW")
                                                     {
-                                                        trow = playeratt.Value;
+                                                        trow = squareatt.Value;
                                                     }
                                                 }
                                             }
@@ -755,15 +753,15 @@ namespace ixrolix
                                             // The state is fetched again for every move, so the
                                             // piece types reflect the board after the moves
                                             // already registered.
-                                            Stavova muj = sef_hry.VratStav();
-                                            Tahxy finalemove = new Tahxy(frompos, topos, muj.VratPolicko(frompos).Typ, muj.VratPolicko(topos).Typ);
+                                            Stavova stav = sef_hry.VratStav();
+                                            Tahxy finalemove = new Tahxy(frompos, topos, stav.VratPolicko(frompos).Typ, stav.VratPolicko(topos).Typ);
 
                                             // The first move the engine rejects stops the import
                                             // with FAILURE. The moves registered before it are not
                                             // rolled back here.
                                             if (!sef_hry.RegisterMove(finalemove))
                                             {
-                                                return "<GameRoot Result=\"FAILURE\"" + " />";
+                                                return "<GameRoot Result=\"FAILURE\" />";
                                             }
                                         }
                                    
@@ -772,15 +770,15 @@ namespace ixrolix
                         }
                         else
                         {
-                            return "<GameRoot Result=\"FAILURE\"" + " />";
+                            return "<GameRoot Result=\"FAILURE\" />";
                         }
                     }
                 }
-                return "<GameRoot Result=\"SUCCESS\"" + " />";
+                return "<GameRoot Result=\"SUCCESS\" />";
             }
             catch
             {
-                return "<GameRoot Result=\"FAILURE\"" + " />";
+                return "<GameRoot Result=\"FAILURE\" />";
             }
         }
 
@@ -810,10 +808,10 @@ namespace ixrolix
             try
             {
                 xmlDoc.LoadXml(input);
-                XmlNode xmlRoot2 = xmlDoc.DocumentElement;
-                if (xmlRoot2.Name.ToUpper() == "GAMEROOT")
+                XmlNode xmlRoot = xmlDoc.DocumentElement;
+                if (xmlRoot.Name.ToUpper() == "GAMEROOT")
                 {
-                    foreach (XmlNode game in xmlRoot2)
+                    foreach (XmlNode game in xmlRoot)
                     {
                         if (game.Name.ToUpper() == "GAME")
                         {
@@ -841,11 +839,11 @@ namespace ixrolix
                                     }
                                 }
                             }
-                            foreach (XmlNode player in game.ChildNodes)
+                            foreach (XmlNode board in game.ChildNodes)
                             {
-                                if (player.Name.ToUpper() == "BOARD")
+                                if (board.Name.ToUpper() == "BOARD")
                                 {
-                                    foreach (XmlNode square in player)
+                                    foreach (XmlNode square in board)
                                     {
                                         if (square.Name.ToUpper() == "SQUARE")
                                         {
@@ -933,11 +931,11 @@ namespace ixrolix
                                     {
                                         if (sef_hry.SetSituation(nstav, state, onmove))
                                         {
-                                            return "<GameRoot Result=\"SUCCESS\"" + " />";
+                                            return "<GameRoot Result=\"SUCCESS\" />";
                                         }
-                                        return "<GameRoot Result=\"FAILURE\"" + " />";
+                                        return "<GameRoot Result=\"FAILURE\" />";
                                     }
-                                    return "<GameRoot Result=\"FAILURE\"" + " />";
+                                    return "<GameRoot Result=\"FAILURE\" />";
                                 }
 
                             }
@@ -946,11 +944,11 @@ namespace ixrolix
                 }
                 // Reached when there is no GameRoot, no Game, or no Board inside Game. Each of
                 // these cases gives FAILURE.
-                return "<GameRoot Result=\"FAILURE\"" + " />";
+                return "<GameRoot Result=\"FAILURE\" />";
             }
             catch
             {
-                return "<GameRoot Result=\"FAILURE\"" + " />";
+                return "<GameRoot Result=\"FAILURE\" />";
             }
         }
     }
