@@ -943,7 +943,7 @@ namespace ixrolix
         /// <summary>
         /// Returns the text read into prehoditbarvy, the line after rozmistenifigur in the file.
         /// </summary>
-        public string rehoditBarvy(bool mode)
+        public string PrehoditBarvy(bool mode)
         {
             if (mode == aktualnijazyk)
             {
@@ -952,7 +952,7 @@ namespace ixrolix
             else
             {
                 NahrajJazyk(mode);
-                return rehoditBarvy(mode);
+                return PrehoditBarvy(mode);
             }
         }
         public string Cestina(bool mode)
